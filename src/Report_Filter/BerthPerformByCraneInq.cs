@@ -521,14 +521,13 @@ namespace SolvoRio.SyriTia.Report.Report_Filter
 					// there are no rest rows, every total is 0.
 					if(sql.dscommon.Tables["resttime_all"].Rows.Count > 0)
 					{
-						int shift = 0;
-						string stime = "";
+						System.Collections.ArrayList groups = new System.Collections.ArrayList();
 						foreach(DataRow dr in sql.dscommon.Tables["resttime_all"].Rows)
 						{
-							// A row starts a new group only when both workshift and stime differ
-							// from the last group seen; a row sharing either value with that
-							// previous group is skipped and its crane gets no share.
-							if(System.Convert.ToInt32(dr["workshift"]) != shift && dr["stime"].ToString() != stime)
+							// A row starts a new group only when its (workshift, stime) pair has not
+							// been seen yet, so each group is shared once whatever the row order.
+							string group = System.Convert.ToInt32(dr["workshift"]).ToString() + "|" + dr["stime"].ToString();
+							if(!groups.Contains(group))
 							{
 								DataRow[] RestRow = sql.dscommon.Tables["resttime_all"].Select(
 									"workshift=" + System.Convert.ToInt32(dr["workshift"]).ToString()
@@ -556,8 +555,7 @@ namespace SolvoRio.SyriTia.Report.Report_Filter
 										c3 += c3_c1_c2;
 									}
 								}
-								shift = System.Convert.ToInt32(dr["workshift"]);
-								stime = dr["stime"].ToString();
+								groups.Add(group);
 							}
 						}
 						row["resttimec1"] = c1; 

@@ -5,11 +5,9 @@ using System.Windows.Forms;
 
 using Infragistics.Win.UltraWinGrid;
 
-using Utilities;
 using SolvoRio.AccessRight.Access;
 using SolvoRio.SyriTia.Utilities;
 
-using SolvoRio.SyriTia.overRide;
 
 namespace SolvoRio.SyriTia.Inquiry
 {
