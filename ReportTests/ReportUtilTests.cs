@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.IO;
-using System.Linq;
 using System.Windows.Forms;
 using SolvoRio.SyriTia.Report;
 using Xunit;
@@ -56,6 +55,17 @@ namespace ReportTests
             }
         }
 
+        /// <summary>What body prints: the report engine's stand-in prints to standard output.</summary>
+        static string Printed(Action body)
+        {
+            StringWriter printer = new StringWriter();
+            TextWriter stdout = Console.Out;
+            Console.SetOut(printer);
+            try { body(); }
+            finally { Console.SetOut(stdout); }
+            return printer.ToString();
+        }
+
         [Fact]
         public void PrintingSendsTheReportToThePrinterAndOpensNoViewer()
         {
@@ -65,15 +75,11 @@ namespace ReportTests
                 Form screen = new Form { MdiParent = main };
                 screen.Show();
                 DataSet ds = Rows("GATEPASS", "ABCU1234567", 20);
-                StringWriter printer = new StringWriter();
-                TextWriter stdout = Console.Out;
-                Console.SetOut(printer);
-                try { new reportUtil { sUserName_p = "bob" }.callReport("gatepass", true, screen, ref ds); }
-                finally { Console.SetOut(stdout); }
+                string printed = Printed(() => new reportUtil { sUserName_p = "bob" }.callReport("gatepass", true, screen, ref ds));
 
-                Assert.Contains("Report: rptGatePass.rpt", printer.ToString());
-                Assert.Contains("Formula: UserName = 'Printed By: bob'", printer.ToString());
-                Assert.Contains("ABCU1234567 | 20", printer.ToString());
+                Assert.Contains("Report: rptGatePass.rpt", printed);
+                Assert.Contains("Formula: UserName = 'Printed By: bob'", printed);
+                Assert.Contains("ABCU1234567 | 20", printed);
                 Assert.Empty(Ui.Viewers(main));
             }
         }
@@ -82,9 +88,7 @@ namespace ReportTests
         public void DocVoucherPrintedPutsTheAmountPerDocumentOnTheFirstGatePassOnly()
         {
             DataSet ds = Rows("GatePass", "ABCU1234567", 20, "XYZU7654321", 40);
-            Console.SetOut(new StringWriter());
-            try { new reportUtil { AmtPerDoc = 12.5 }.callReport("DocVoucherPrinted", true, null, ref ds); }
-            finally { Console.SetOut(new StreamWriter(Console.OpenStandardOutput()) { AutoFlush = true }); }
+            Printed(() => new reportUtil { AmtPerDoc = 12.5 }.callReport("DocVoucherPrinted", true, null, ref ds));
 
             Assert.Equal(12.5, ds.Tables["GatePass"].Rows[0]["SubAmaun"]);
             Assert.Equal(DBNull.Value, ds.Tables["GatePass"].Rows[1]["SubAmaun"]);

@@ -86,8 +86,7 @@ namespace CrystalDecisions.CrystalReports.Engine
             sb.Append("Margins: left ").Append(m.Left).Append(", top ").Append(m.Top)
               .Append(", right ").Append(m.Right).Append(", bottom ").Append(m.Bottom).Append(nl);
             foreach (ParameterFieldDefinition p in dataDefinition.ParameterFields.Items)
-                if (p.Name != null)
-                    sb.Append("Parameter: ").Append(p.Name).Append(" = ").Append(Format(p.Value)).Append(nl);
+                sb.Append("Parameter: ").Append(p.Name).Append(" = ").Append(Format(p.Value)).Append(nl);
             foreach (FormulaFieldDefinition f in dataDefinition.FormulaFields.Items)
                 sb.Append("Formula: ").Append(f.Name).Append(" = ").Append(f.Text).Append(nl);
             AppendTables(sb, dataSource);
@@ -189,35 +188,22 @@ namespace CrystalDecisions.CrystalReports.Engine
         }
     }
 
-    /// <summary>
-    /// Parameters in the order they are first set. Reading a position that does not exist yet makes
-    /// an unnamed placeholder there, which the next new name given to SetParameterValue takes.
-    /// </summary>
+    /// <summary>Parameters in the order they are first set.</summary>
     public class ParameterFieldDefinitions
     {
         internal readonly List<ParameterFieldDefinition> Items = new List<ParameterFieldDefinition>();
 
         public IParameterField this[int index]
         {
-            get
-            {
-                if (index < 0) throw new ArgumentOutOfRangeException("index");
-                while (Items.Count <= index) Items.Add(new ParameterFieldDefinition());
-                return Items[index];
-            }
+            get { return Items[index]; }
         }
 
         internal void Set(string name, object value)
         {
-            ParameterFieldDefinition free = null;
-            foreach (ParameterFieldDefinition p in Items)
-            {
-                if (p.Name == name) { p.Value = value; return; }
-                if (p.Name == null && free == null) free = p;
-            }
-            if (free == null) { free = new ParameterFieldDefinition(); Items.Add(free); }
-            free.Name = name;
-            free.Value = value;
+            ParameterFieldDefinition field = Items.Find(p => p.Name == name);
+            if (field == null)
+                Items.Add(field = new ParameterFieldDefinition { Name = name });
+            field.Value = value;
         }
     }
 
