@@ -15,12 +15,6 @@ namespace SolvoRio.SyriTia.Report
     {
         private string sUser = Environment.UserName;
 
-        [STAThread]
-        public static void Main()
-        {
-            Application.Run(new frmMain());
-        }
-
         public frmMain()
         {
             MenuStrip menu = new MenuStrip();
