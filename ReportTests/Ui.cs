@@ -90,8 +90,7 @@ namespace ReportTests
         /// <summary>Empties every table.</summary>
         public static void Reset()
         {
-            foreach (string table in tables)
-                Exec("DELETE FROM " + table);
+            Exec("DELETE FROM " + string.Join("; DELETE FROM ", tables));
         }
 
         /// <summary>Inserts one row: columns is a comma separated list, values are sent as parameters.</summary>
