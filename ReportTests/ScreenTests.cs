@@ -27,6 +27,11 @@ namespace ReportTests
             Db.Insert("WIC", "scn, wicrefno, refno, craneoprt, containerno, size, datepick, mode", "S1", "R1", "R1", "OP1", "C2", 40, day.AddHours(9).AddMinutes(40), "2");
             Db.Insert("importItem", "scn, containerno, contStatus, contType, size, tonnage, transhipment, unloaded", "S1", "C1", "FCL", "GP", 20, 12.5, false, true);
             Db.Insert("exportItem", "scn, containerno, contStatus, contType, size, tonnage, transhipment, loaded", "S1", "C2", "FCL", "GP", 40, 20.0, false, true);
+            foreach (string status in new[] { "FCL", "MT" })
+            {
+                Db.Insert("importItem", "scn, containerno, contStatus, contType, size, tonnage, transhipment, unloaded", "S1", "TI" + status, status, "GP", 20, 10.0, true, true);
+                Db.Insert("exportItem", "scn, containerno, contStatus, contType, size, tonnage, transhipment, loaded", "S1", "TE" + status, status, "GP", 20, 10.0, true, true);
+            }
             Db.Insert("wicDelay", "Refno, scn, code, [desc], starttime, endtime", "R1", "S1", "D1", "Rain", day.AddHours(10), day.AddHours(10.5));
             Db.Insert("WICHATCH", "scn, craneno", "S1", "K1");
             Db.Insert("WICHATCH", "scn, craneno", "S1", "K2");
@@ -63,6 +68,8 @@ namespace ReportTests
                 Assert.Equal("MV ONE", tables["SCNINFOHDR"].Rows[0]["vsl_name"]);
                 Assert.Equal(1, Convert.ToInt32(tables["import_discharge"].Rows[0]["fcl20"]));
                 Assert.Equal(1, Convert.ToInt32(tables["export_loading"].Rows[0]["fcl40"]));
+                Assert.Equal(2, Convert.ToInt32(tables["import_transship"].Rows.Cast<DataRow>().Single()["s20"]));
+                Assert.Equal(2, Convert.ToInt32(tables["export_transship"].Rows.Cast<DataRow>().Single()["s20"]));
                 Assert.Equal(1, Convert.ToInt32(tables["crane1op"].Rows[0]["discharge20"]));
                 Assert.Equal(2, Convert.ToInt32(tables["craneused"].Rows[0]["totcraneused"]));
                 Assert.Equal(1, Convert.ToInt32(tables["cranehatchcount"].Rows[0]["totalcrane2"]));
@@ -81,16 +88,17 @@ namespace ReportTests
                 foreach (string crane in new[] { "K1", "K2" })
                     Db.Insert("wicdishdr", "refno, scn, craneno, craneoptr, workshift, startime, endtime, rest",
                         "R" + shift + crane, "S1", crane, "OP1", shift, day.AddHours(8 * shift), day.AddHours(8 * shift + 4), true);
+            Db.Insert("wicdishdr", "refno, scn, craneno, craneoptr, workshift, startime, endtime, rest", "R3", "S1", "K1", "OP1", 1, day.AddDays(1).AddHours(8), day.AddDays(1).AddHours(12), true);
             using (frmMain main = new frmMain())
             {
                 BerthPerformByCraneInq screen = OpenBerthPerform(main, "S1");
                 Assert.Empty(Ui.Modal(() => Ui.Click(screen, "btnPrint")));
 
                 DataRow rest = screen.sql.dsUser.Tables["resttime_cranes"].Rows.Cast<DataRow>().Single();
-                Assert.Equal(1m, rest["resttimec1"]);
+                Assert.Equal(2m, rest["resttimec1"]);
                 Assert.Equal(1m, rest["resttimec2"]);
-                Assert.Equal(2m, rest["totresttime"]);
-                Assert.Equal("'1/2'", Ui.Formula(Ui.Viewers(main).Single().oRpt, "workshifts"));
+                Assert.Equal(3m, rest["totresttime"]);
+                Assert.Equal("'1/2/1'", Ui.Formula(Ui.Viewers(main).Single().oRpt, "workshifts"));
             }
         }
 
@@ -161,6 +169,12 @@ namespace ReportTests
                 frmViewer viewer = Ui.Viewers(main).Single();
                 Assert.Equal("'Pergerakan Kontena Pada 01-Dec/2026'", Ui.Formula(viewer.oRpt, "SelectedDate"));
                 Assert.Contains("IMPORT | FCL | GP | 10.5", Ui.Text(viewer));
+
+                // Print takes the date now shown, without Filter first.
+                Ui.Find<DateTimePicker>(screen, "dDateFr").Value = day.AddDays(1);
+                Assert.Empty(Ui.Modal(() => Ui.Click(screen, "btnPrint")));
+                Assert.Equal(99m, screen.ReportDataSet_pv.Tables["ContainerMovement"].Rows.Cast<DataRow>().Single()["GateInOutSize20"]);
+                Assert.Equal("'Pergerakan Kontena Pada 02-Dec/2026'", Ui.Formula(Ui.Viewers(main).Last().oRpt, "SelectedDate"));
             }
         }
 

@@ -266,12 +266,12 @@ namespace SolvoRio.SyriTia.Report
                 "FROM  (SELECT     SCN, COUNT(*) AS DUMMY  " +
                 "FROM exportItem  " +
                 "WHERE scn = '" + scn + "'  GROUP BY scn) a LEFT OUTER JOIN " +
-                "    (SELECT     scn, contStatus, COUNT(*) AS s20 " +
+                "    (SELECT     scn, COUNT(*) AS s20 " +
                 "      FROM          exportItem " +
-                "      WHERE      ([size] = 20) AND transhipment = 1 " + Filter + "      GROUP BY scn, contStatus) a1 ON a.SCN = a1.scn LEFT OUTER JOIN " +
-                "    (SELECT     scn, contStatus, COUNT(*) AS s40 " +
+                "      WHERE      ([size] = 20) AND transhipment = 1 " + Filter + "      GROUP BY scn) a1 ON a.SCN = a1.scn LEFT OUTER JOIN " +
+                "    (SELECT     scn, COUNT(*) AS s40 " +
                 "      FROM          exportItem " +
-                "      WHERE      ([size] = 40) AND transhipment = 1 " + Filter + "      GROUP BY scn, contStatus) a2 ON a.scn = a2.scn ";
+                "      WHERE      ([size] = 40) AND transhipment = 1 " + Filter + "      GROUP BY scn) a2 ON a.scn = a2.scn ";
             bool bResult = OpenTable("export_transship", Query, ref dsUser);
             if (dsUser.Tables["export_transship"].Rows.Count <= 0)
             {
@@ -833,12 +833,12 @@ namespace SolvoRio.SyriTia.Report
                 "FROM  (SELECT     SCN, COUNT(*) AS DUMMY  " +
                 "FROM importItem  " +
                 "WHERE scn = '" + scn + "'  GROUP BY scn) a LEFT OUTER JOIN " +
-                "    (SELECT     scn, contStatus, COUNT(*) AS s20 " +
+                "    (SELECT     scn, COUNT(*) AS s20 " +
                 "      FROM          importItem " +
-                "      WHERE      ([size] = 20) AND transhipment = 1 " + Filter + "      GROUP BY scn, contStatus) a1 ON a.SCN = a1.scn LEFT OUTER JOIN " +
-                "    (SELECT     scn, contStatus, COUNT(*) AS s40 " +
+                "      WHERE      ([size] = 20) AND transhipment = 1 " + Filter + "      GROUP BY scn) a1 ON a.SCN = a1.scn LEFT OUTER JOIN " +
+                "    (SELECT     scn, COUNT(*) AS s40 " +
                 "      FROM          importItem " +
-                "      WHERE      ([size] = 40) AND transhipment = 1 " + Filter + "      GROUP BY scn, contStatus) a2 ON a.scn = a2.scn ";
+                "      WHERE      ([size] = 40) AND transhipment = 1 " + Filter + "      GROUP BY scn) a2 ON a.scn = a2.scn ";
             bool bResult = OpenTable("import_transship", Query, ref dsUser);
             if (dsUser.Tables["import_transship"].Rows.Count <= 0)
             {

@@ -59,7 +59,7 @@ namespace SolvoRio.SyriTia.Report
             if (dlg.EventFired != "Preview")
                 return;
 
-            DateTime day = DateTime.ParseExact(dlg.DateSearch, "dd/MMM/yyyy", null);
+            DateTime day = DateTime.ParseExact(dlg.DateSearch, "dd/MMM/yyyy", System.Globalization.CultureInfo.InvariantCulture);
             ReportSql sql = new ReportSql();
             string sFilter = "date >= @day AND date < @nextDay";
             sql.Parameters.Add(new SqlParameter("@day", day));

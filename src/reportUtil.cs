@@ -349,7 +349,7 @@ namespace SolvoRio.SyriTia.Report
 					this.oRpt.DataDefinition.FormulaFields["reportTitle"].Text = "'Yard Profile (Summary) as of " + DateTime.Now.ToString("dd-MMM-yy") + "'";
 					break;
 				case "contHistory":
-					this.sTitle = "Yard Profile Summary";
+					this.sTitle = "Container History";
 					this.oRpt = new rptContHis();
 					break;
 				case "contCycleList":

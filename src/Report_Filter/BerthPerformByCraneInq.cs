@@ -487,6 +487,7 @@ namespace SolvoRio.SyriTia.Report.Report_Filter
 				System.Windows.Forms.MessageBox.Show("Failed to open table - 'resttime_cranes' " + sql.GetErrorMsg);
 			else
 			{
+					rptObj.sworkshift="";
 					if(sql.dscommon.Tables["workshift"].Rows.Count>0)
 					{
 							string workshift="";
@@ -875,6 +876,8 @@ namespace SolvoRio.SyriTia.Report.Report_Filter
 					lbVesselName.Text = lookup_fly.sSelected[1];
 					txtata.Text = lookup_fly.sSelected[5];
 				}
+				lookup_fly.Dispose();
+				lookup.Dispose();
 			}
 			catch(Exception e)
 			{

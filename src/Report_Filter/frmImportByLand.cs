@@ -87,7 +87,7 @@ namespace SolvoRio.SyriTia.Report.Report_Filter {
             ContAgent = r == null ? "" : r["Code"].ToString();
             // The date is handed back as text in dd/MMM/yyyy form, e.g. 05/Mar/2024, not as a
             // DateTime.
-            DateSearch = dtpDateSearch.Value.ToString("dd/MMM/yyyy");
+            DateSearch = dtpDateSearch.Value.ToString("dd/MMM/yyyy", System.Globalization.CultureInfo.InvariantCulture);
 
             // The caller reads EventFired after the dialog closes; only "Preview" means the report
             // should be generated.
@@ -111,6 +111,7 @@ namespace SolvoRio.SyriTia.Report.Report_Filter {
             // The text box changes only when the user confirms a pick in the lookup.
             if (Look.bSelected)
                 txtBoxOperator.Text = Look.GetCode;
+            Look.Dispose();
         }
 
         private void btnLookContAgent_Click(object sender, EventArgs e) {
@@ -119,6 +120,7 @@ namespace SolvoRio.SyriTia.Report.Report_Filter {
             Look.ShowDialog(this);
             if (Look.bSelected)
                 txtContAgent.Text = Look.GetCode;
+            Look.Dispose();
         }
     }
 }

@@ -312,8 +312,7 @@ namespace SolvoRio.SyriTia.Inquiry
                 filtering(ref str);
                 #endregion
 
-                rptObj.month_label = dDateFr.Value.ToString("MMMM/yyyy");
-                rptObj.callReport("ContainerMovement", false, this, ref ReportDataSet_pv);
+                GenerateReport();
             }
         }
         #endregion
@@ -407,33 +406,33 @@ namespace SolvoRio.SyriTia.Inquiry
             DateTime dtm = System.DateTime.Now;
 
             dtm = dDateFr.Value;
-            filter = " AND (checkinOn >= '" + dDateFr.Value.ToString("dd/MMM/yyyy") + " 00:00:01' AND checkinOn <= '"
+            filter = " AND (checkinOn >= '" + dDateFr.Value.ToString("dd/MMM/yyyy") + " 00:00:00' AND checkinOn <= '"
                + dDateFr.Value.ToString("dd/MMM/yyyy") + " 23:59:59') ";
             if (!sql.OpenGatePass(filter))
                 MessageBox.Show(sql.GetErrorMsg);
             else
             {
 
-                filter = " AND (unloadon >= '" + dDateFr.Value.ToString("dd/MMM/yyyy") + " 00:00:01' AND unloadon <= '"
+                filter = " AND (unloadon >= '" + dDateFr.Value.ToString("dd/MMM/yyyy") + " 00:00:00' AND unloadon <= '"
                    + dDateFr.Value.ToString("dd/MMM/yyyy") + " 23:59:59') ";
                 if (!sql.OpenImportItem(filter))
                     MessageBox.Show(sql.GetErrorMsg);
                 else
                 {
 
-                    filter = " AND (loadon >= '" + dDateFr.Value.ToString("dd/MMM/yyyy") + " 00:00:01' AND loadon <= '"
+                    filter = " AND (loadon >= '" + dDateFr.Value.ToString("dd/MMM/yyyy") + " 00:00:00' AND loadon <= '"
                        + dDateFr.Value.ToString("dd/MMM/yyyy") + " 23:59:59') ";
                     if (!sql.OpenExportItem(filter))
                         MessageBox.Show(sql.GetErrorMsg);
                     else
                     {
-                        filter = " AND (h.stuffon >= '" + dDateFr.Value.ToString("dd/MMM/yyyy") + " 00:00:01' AND h.stuffon <= '"
+                        filter = " AND (h.stuffon >= '" + dDateFr.Value.ToString("dd/MMM/yyyy") + " 00:00:00' AND h.stuffon <= '"
                            + dDateFr.Value.ToString("dd/MMM/yyyy") + " 23:59:59') ";
                         if (!sql.OpenStuffItem(filter))
                             MessageBox.Show(sql.GetErrorMsg);
                         else
                         {
-                            filter = " AND (h.unstuffon >= '" + dDateFr.Value.ToString("dd/MMM/yyyy") + " 00:00:01' AND h.unstuffon <= '"
+                            filter = " AND (h.unstuffon >= '" + dDateFr.Value.ToString("dd/MMM/yyyy") + " 00:00:00' AND h.unstuffon <= '"
                                + dDateFr.Value.ToString("dd/MMM/yyyy") + " 23:59:59') ";
                             if (!sql.OpenUnstuffItem(filter))
                                 MessageBox.Show(sql.GetErrorMsg);
@@ -978,10 +977,13 @@ namespace SolvoRio.SyriTia.Inquiry
                                                 dr = ReportDataSet_pv.Tables["ContainerMovement"].NewRow();
                                                 dr["GateInOutSize20"] = 0;
                                                 dr["GateInOutSize40"] = 0;
+                                                dr["GateInOutSize45"] = 0;
                                                 dr["LoadDiscSize20"] = 0;
                                                 dr["LoadDiscSize40"] = 0;
+                                                dr["LoadDiscSize45"] = 0;
                                                 dr["StuffUnstuffSize20"] = 0;
                                                 dr["StuffUnstuffSize40"] = 0;
+                                                dr["StuffUnstuffSize45"] = 0;
                                                 dr["ImportExport"] = "IMPORT";
                                                 dr["contStatus"] = dr16["status"];
                                                 dr["contType"] = dr16["type"];
@@ -1010,10 +1012,13 @@ namespace SolvoRio.SyriTia.Inquiry
                                                 dr = ReportDataSet_pv.Tables["ContainerMovement"].NewRow();
                                                 dr["GateInOutSize20"] = 0;
                                                 dr["GateInOutSize40"] = 0;
+                                                dr["GateInOutSize45"] = 0;
                                                 dr["LoadDiscSize20"] = 0;
                                                 dr["LoadDiscSize40"] = 0;
+                                                dr["LoadDiscSize45"] = 0;
                                                 dr["StuffUnstuffSize20"] = 0;
                                                 dr["StuffUnstuffSize40"] = 0;
+                                                dr["StuffUnstuffSize45"] = 0;
                                                 dr["ImportExport"] = "IMPORT";
                                                 dr["contStatus"] = dr17["status"];
                                                 dr["contType"] = dr17["type"];
