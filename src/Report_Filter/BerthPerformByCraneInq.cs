@@ -515,7 +515,7 @@ namespace SolvoRio.SyriTia.Report.Report_Filter
 					decimal c1 = 0; 
 					decimal c2 = 0;
 					decimal c3 = 0;
-					decimal c3_c1_c2 = 0;
+					decimal share = 0;
 					DataRow row = sql.dsUser.Tables["resttime_cranes"].NewRow();
 			
 					// Both branches add a single row, so the report always gets rest totals. When
@@ -539,21 +539,21 @@ namespace SolvoRio.SyriTia.Report.Report_Filter
 									// of one rest period. With three rows in the group each crane
 									// gets 1/3, so one rest period adds 1 in total across K1, K2
 									// and K3.
-									c3_c1_c2 = 1/Decimal.Round(RestRow.Length, 1);
+									share = 1/Decimal.Round(RestRow.Length, 1);
 									// Only crane numbers K1, K2 and K3 are counted. A row with any
 									// other crane number still lowers the share given to the
 									// others but adds to no total.
 									if(drr["craneno"].ToString() == "K1")
 									{
-										c1 += c3_c1_c2;
+										c1 += share;
 									}
 									if(drr["craneno"].ToString() == "K2")
 									{
-										c2 += c3_c1_c2;
+										c2 += share;
 									}
 									if(drr["craneno"].ToString() == "K3")
 									{
-										c3 += c3_c1_c2;
+										c3 += share;
 									}
 								}
 								groups.Add(group);
@@ -683,16 +683,16 @@ namespace SolvoRio.SyriTia.Report.Report_Filter
 
 					
 					
-					dr["WorkHrC1"] = Convert2HourAgain(c1MinRW);
-					dr["WorkHrC2"] = Convert2HourAgain(c2MinRW);
-					dr["WorkHrC3"] = Convert2HourAgain(c3MinRW);
+					dr["WorkHrC1"] = Convert2Hour(c1MinRW);
+					dr["WorkHrC2"] = Convert2Hour(c2MinRW);
+					dr["WorkHrC3"] = Convert2Hour(c3MinRW);
 
 					// The crane totals add up each row's hours after rounding, not the total
 					// minutes. Three rows of 1 minute each give 0.02 * 3 = 0.06 rather than 3/60 =
 					// 0.05.
-					c1HrRW += Convert2HourAgain(c1MinRW);
-					c2HrRW += Convert2HourAgain(c2MinRW);
-					c3HrRW += Convert2HourAgain(c3MinRW);
+					c1HrRW += Convert2Hour(c1MinRW);
+					c2HrRW += Convert2Hour(c2MinRW);
+					c3HrRW += Convert2Hour(c3MinRW);
 					
 				}
 				rptObj.C1dTime = c1HrRW;
@@ -725,7 +725,7 @@ namespace SolvoRio.SyriTia.Report.Report_Filter
 
 						foreach(DataRow dr1 in sql.dsUser.Tables[tablename].Rows)
 						{
-							dr1["workhrs"] = Convert2HourAgain(InfraCellValueUtil.GetIntVal(dr1["workmins"]));
+							dr1["workhrs"] = Convert2Hour(InfraCellValueUtil.GetIntVal(dr1["workmins"]));
 						}
 
 						break;
@@ -740,7 +740,7 @@ namespace SolvoRio.SyriTia.Report.Report_Filter
 
 						foreach(DataRow dr1 in sql.dsUser.Tables[tablename].Rows)
 						{
-							dr1["workhrs"] = Convert2HourAgain(InfraCellValueUtil.GetIntVal(dr1["workmins"]));
+							dr1["workhrs"] = Convert2Hour(InfraCellValueUtil.GetIntVal(dr1["workmins"]));
 						}
 
 						break;
@@ -754,7 +754,7 @@ namespace SolvoRio.SyriTia.Report.Report_Filter
 
 						foreach(DataRow dr1 in sql.dsUser.Tables[tablename].Rows)
 						{
-							dr1["workhrs"] = Convert2HourAgain(InfraCellValueUtil.GetIntVal(dr1["workmins"]));
+							dr1["workhrs"] = Convert2Hour(InfraCellValueUtil.GetIntVal(dr1["workmins"]));
 						}
 
 						break;
@@ -785,28 +785,28 @@ namespace SolvoRio.SyriTia.Report.Report_Filter
 						if(sql.dsUser.Tables["scn_worktime"].Rows.Count > 0)
 							actMin = InfraCellValueUtil.GetIntVal(sql.dsUser.Tables["scn_worktime"].Rows[0]["grossworkmins"]);
 
-						rptObj.enTime = Convert2HourAgain(actMin);
+						rptObj.enTime = Convert2Hour(actMin);
 						break;
 
 					case "c1gwt":
 						if(sql.dsUser.Tables["grossworktimeC1"].Rows.Count > 0)
 							actMin = InfraCellValueUtil.GetIntVal(sql.dsUser.Tables["grossworktimeC1"].Rows[0]["grossworkmins"]);
 
-						rptObj.C1enTime = Convert2HourAgain(actMin);
+						rptObj.C1enTime = Convert2Hour(actMin);
 						break;
 
 					case "c2gwt":
 						if(sql.dsUser.Tables["grossworktimeC2"].Rows.Count > 0)
 							actMin = InfraCellValueUtil.GetIntVal(sql.dsUser.Tables["grossworktimeC2"].Rows[0]["grossworkmins"]);
 
-						rptObj.C2enTime = Convert2HourAgain(actMin);
+						rptObj.C2enTime = Convert2Hour(actMin);
 						break;
 
 					case "c3gwt":
 						if(sql.dsUser.Tables["grossworktimeC3"].Rows.Count > 0)
 							actMin = InfraCellValueUtil.GetIntVal(sql.dsUser.Tables["grossworktimeC3"].Rows[0]["grossworkmins"]);
 
-						rptObj.C3enTime = Convert2HourAgain(actMin);
+						rptObj.C3enTime = Convert2Hour(actMin);
 						break;
 				}
 			}
@@ -820,7 +820,7 @@ namespace SolvoRio.SyriTia.Report.Report_Filter
 
 		#region Convert To Hour
 
-		private decimal Convert2HourAgain (int min)
+		private decimal Convert2Hour (int min)
 		{			
 			decimal hour = new decimal(0);
 			try
