@@ -199,15 +199,14 @@ namespace SolvoRio.SyriTia.Report
             bool bResult = OpenTable("import_discharge", Query, ref dsUser);
             if (dsUser.Tables["import_discharge"].Rows.Count <= 0)
             {
-                int count = 0;
                 DataRow dr = dsUser.Tables["import_discharge"].NewRow();
-                dr["scn"] = scn.ToString();
-                dr["mt20"] = count;
-                dr["mt40"] = count;
-                dr["fcl20"] = count;
-                dr["fcl40"] = count;
-                dr["lcl20"] = count;
-                dr["lcl40"] = count;
+                dr["scn"] = scn;
+                dr["mt20"] = 0;
+                dr["mt40"] = 0;
+                dr["fcl20"] = 0;
+                dr["fcl40"] = 0;
+                dr["lcl20"] = 0;
+                dr["lcl40"] = 0;
                 dsUser.Tables["import_discharge"].Rows.Add(dr);
             }
             return bResult;
@@ -246,15 +245,14 @@ namespace SolvoRio.SyriTia.Report
             bool bResult = OpenTable("export_loading", Query, ref dsUser);
             if (dsUser.Tables["export_loading"].Rows.Count <= 0)
             {
-                int count = 0;
                 DataRow dr = dsUser.Tables["export_loading"].NewRow();
-                dr["scn"] = scn.ToString();
-                dr["mt20"] = count;
-                dr["mt40"] = count;
-                dr["fcl20"] = count;
-                dr["fcl40"] = count;
-                dr["lcl20"] = count;
-                dr["lcl40"] = count;
+                dr["scn"] = scn;
+                dr["mt20"] = 0;
+                dr["mt40"] = 0;
+                dr["fcl20"] = 0;
+                dr["fcl40"] = 0;
+                dr["lcl20"] = 0;
+                dr["lcl40"] = 0;
                 dsUser.Tables["export_loading"].Rows.Add(dr);
             }
             return bResult;
@@ -275,11 +273,10 @@ namespace SolvoRio.SyriTia.Report
             bool bResult = OpenTable("export_transship", Query, ref dsUser);
             if (dsUser.Tables["export_transship"].Rows.Count <= 0)
             {
-                int count = 0;
                 DataRow dr = dsUser.Tables["export_transship"].NewRow();
-                dr["scn"] = scn.ToString();
-                dr["s20"] = count;
-                dr["s40"] = count;
+                dr["scn"] = scn;
+                dr["s20"] = 0;
+                dr["s40"] = 0;
                 dsUser.Tables["export_transship"].Rows.Add(dr);
             }
             return bResult;
@@ -653,8 +650,7 @@ namespace SolvoRio.SyriTia.Report
                 "+ cast(datepart(yyyy, startime) as nvarchar)) as startime " +
                 "from wicdishdr ) derivedtbl " +
                 "where scn='" + scn + "' group by scn, workshift, startime order by stime2,workshift ";
-            if (OpenTable("workshift", Query, ref dscommon))
-                Query = "";
+            OpenTable("workshift", Query, ref dscommon);
             Query = "select scn, workshift, rest, craneno, min(startime) as stime, 1 as RestHour from " +
                 "(SELECT scn, workshift, rest, craneno, (cast(datepart(mm, startime) as nvarchar) + '/' " +
                 "+ cast(datepart(dd, startime) as nvarchar) + '/' " +
@@ -842,11 +838,10 @@ namespace SolvoRio.SyriTia.Report
             bool bResult = OpenTable("import_transship", Query, ref dsUser);
             if (dsUser.Tables["import_transship"].Rows.Count <= 0)
             {
-                int count = 0;
                 DataRow dr = dsUser.Tables["import_transship"].NewRow();
-                dr["scn"] = scn.ToString();
-                dr["s20"] = count;
-                dr["s40"] = count;
+                dr["scn"] = scn;
+                dr["s20"] = 0;
+                dr["s40"] = 0;
                 dsUser.Tables["import_transship"].Rows.Add(dr);
             }
             return bResult;
@@ -866,12 +861,11 @@ namespace SolvoRio.SyriTia.Report
             bool bResult = OpenTable("cranehatchcount", Query, ref dsUser);
             if (dsUser.Tables["cranehatchcount"].Rows.Count <= 0)
             {
-                int count = 0;
                 DataRow dr = dsUser.Tables["cranehatchcount"].NewRow();
-                dr["totalcrane1"] = count;
-                dr["totalcrane2"] = count;
-                dr["totalcrane3"] = count;
-                dr["totalcranev"] = count;
+                dr["totalcrane1"] = 0;
+                dr["totalcrane2"] = 0;
+                dr["totalcrane3"] = 0;
+                dr["totalcranev"] = 0;
                 dsUser.Tables["cranehatchcount"].Rows.Add(dr);
             }
             return bResult;

@@ -68,10 +68,9 @@ namespace SolvoRio.SyriTia.Report
             // This placeholder is replaced in every known case; an unknown sRptType leaves it
             // empty and SetDataSource then has no report definition to bind.
             oRpt = new ReportDocument();
-            PageMargins default_margins = new PageMargins(0, 0, 0, 0);
             // The margins are read from the placeholder before the switch replaces oRpt, and are
             // reapplied to the chosen report only on the viewer path.
-            default_margins = oRpt.PrintOptions.PageMargins;
+            PageMargins default_margins = oRpt.PrintOptions.PageMargins;
             DataRow[] rows = null;
             // Kept in a field so OpenForm can decide the MDI parent later.
             stype = sRptType;
@@ -86,18 +85,18 @@ namespace SolvoRio.SyriTia.Report
                 case "DocVoucher":
                     this.sTitle = "Gate Pass Voucher List";
                     this.oRpt = new rptDocVoucher();
-					oRpt.SetParameterValue("pAmtPerDoc", (double)AmtPerDoc);
+					oRpt.SetParameterValue("pAmtPerDoc", AmtPerDoc);
                     break;
 
 				case "DocVoucherPrinted":
 					this.sTitle = "Gate Pass Voucher List Printed";
 					this.oRpt = new rptDocVoucherPrinted();
-					oRpt.SetParameterValue("pAmtPerDoc", (double)AmtPerDoc);
+					oRpt.SetParameterValue("pAmtPerDoc", AmtPerDoc);
 					// The column is added only once, so calling this again on the same DataSet
 					// does not throw on a duplicate column.
 					if (!ds.Tables["GatePass"].Columns.Contains("SubAmaun")) ds.Tables["GatePass"].Columns.Add("SubAmaun", Type.GetType("System.Double"));
 					// Only the first row gets the amount; an empty GatePass table throws here.
-					ds.Tables["GatePass"].Rows[0]["SubAmaun"] = (double)AmtPerDoc;
+					ds.Tables["GatePass"].Rows[0]["SubAmaun"] = AmtPerDoc;
 					break;
 
                 case "DocVoucherAdm":
@@ -151,8 +150,7 @@ namespace SolvoRio.SyriTia.Report
                     // The first STUFFHDR row supplies the reference number shown in the viewer; an
                     // empty table throws when rows[0] is read.
                     rows = ds.Tables["STUFFHDR"].Select();
-                    DataRow row = rows[0];
-                    this.sRefNo = row["refNo"].ToString();
+                    this.sRefNo = rows[0]["refNo"].ToString();
                     this.oRpt = new rptStuffing();
 					oRpt.SetParameterValue("Title", "STUFFING SERVICES");
                     this.oRpt.DataDefinition.FormulaFields["UserName"].Text = "'Printed By: " + sUserName_p + "'";
@@ -548,16 +546,10 @@ namespace SolvoRio.SyriTia.Report
         /// </summary>
         private void OpenForm(ref Form FormObj, ref Form pForm)
         {
-            Form fChild;
-
             try
             {
-                Form[] Children = pForm.MdiChildren;
-
-                foreach (Form childrens in Children)
+                foreach (Form fChild in pForm.MdiChildren)
                 {
-                    fChild = childrens;
-
                     if (fChild.Name == FormObj.Name)
                     {
                         fChild.Activate();

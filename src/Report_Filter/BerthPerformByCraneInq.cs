@@ -539,7 +539,7 @@ namespace SolvoRio.SyriTia.Report.Report_Filter
 									// of one rest period. With three rows in the group each crane
 									// gets 1/3, so one rest period adds 1 in total across K1, K2
 									// and K3.
-									share = 1/Decimal.Round(RestRow.Length, 1);
+									share = 1m/RestRow.Length;
 									// Only crane numbers K1, K2 and K3 are counted. A row with any
 									// other crane number still lowers the share given to the
 									// others but adds to no total.
@@ -828,7 +828,7 @@ namespace SolvoRio.SyriTia.Report.Report_Filter
 				// Converts minutes to hours, rounded to two decimals. For example, 90 gives 1.5
 				// and 100 gives 1.67. Math.Round on a decimal uses banker's rounding, so a
 				// midpoint such as 0.125 rounds to 0.12.
-				hour = Math.Round(((decimal)min/new decimal(60)), 2);
+				hour = Math.Round(min/60m, 2);
 			}
 			catch(Exception e)
 			{

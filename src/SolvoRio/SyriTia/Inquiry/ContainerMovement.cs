@@ -285,12 +285,8 @@ namespace SolvoRio.SyriTia.Inquiry
         private void filtering(ref string sqlstr)
         {
             string sr = "";
-            string tmp = "";
 
-            string value = "";
-
-            value = " (MONTH(completedon) = '" + dDateFr.Value.ToString("MM") + "' AND YEAR(completedon) = '" + dDateFr.Value.ToString("yyyy") + "') AND ";
-            sr = tmp + value;
+            sr = " (MONTH(completedon) = '" + dDateFr.Value.ToString("MM") + "' AND YEAR(completedon) = '" + dDateFr.Value.ToString("yyyy") + "') AND ";
 
             if (!sr.Equals(""))
             {
@@ -403,9 +399,6 @@ namespace SolvoRio.SyriTia.Inquiry
             DataRow dr = null;
             ReportDataSet_pv = new SolvoRio.SyriTia.Report.dsContainerMovement();
             string filter = "";
-            DateTime dtm = System.DateTime.Now;
-
-            dtm = dDateFr.Value;
             filter = " AND (checkinOn >= '" + dDateFr.Value.ToString("dd/MMM/yyyy") + " 00:00:00' AND checkinOn <= '"
                + dDateFr.Value.ToString("dd/MMM/yyyy") + " 23:59:59') ";
             if (!sql.OpenGatePass(filter))
@@ -476,8 +469,7 @@ namespace SolvoRio.SyriTia.Inquiry
 
                                             if (drReportMon.Length > 0)
                                             {
-                                                DataRow dr22 = drReportMon[0];
-                                                dr22["GateInOutSize40"] = dr2["sumTonnage"];
+                                                drReportMon[0]["GateInOutSize40"] = dr2["sumTonnage"];
                                             }
                                             else
                                             {
@@ -512,8 +504,7 @@ namespace SolvoRio.SyriTia.Inquiry
 
                                             if (drReportMon.Length > 0)
                                             {
-                                                DataRow dr33 = drReportMon[0];
-                                                dr33["GateInOutSize45"] = dr3["sumTonnage"];
+                                                drReportMon[0]["GateInOutSize45"] = dr3["sumTonnage"];
                                             }
                                             else
                                             {
@@ -571,8 +562,7 @@ namespace SolvoRio.SyriTia.Inquiry
 
                                             if (drReportMon.Length > 0)
                                             {
-                                                DataRow dr55 = drReportMon[0];
-                                                dr55["GateInOutSize40"] = dr5["sumTonnage"];
+                                                drReportMon[0]["GateInOutSize40"] = dr5["sumTonnage"];
                                             }
                                             else
                                             {
@@ -607,8 +597,7 @@ namespace SolvoRio.SyriTia.Inquiry
 
                                             if (drReportMon.Length > 0)
                                             {
-                                                DataRow dr66 = drReportMon[0];
-                                                dr66["GateInOutSize45"] = dr6["sumTonnage"];
+                                                drReportMon[0]["GateInOutSize45"] = dr6["sumTonnage"];
                                             }
                                             else
                                             {
@@ -645,8 +634,7 @@ namespace SolvoRio.SyriTia.Inquiry
 
                                             if (drReportMon.Length > 0)
                                             {
-                                                DataRow dr77 = drReportMon[0];
-                                                dr77["LoadDiscSize20"] = dr7["sumTonnage"];
+                                                drReportMon[0]["LoadDiscSize20"] = dr7["sumTonnage"];
                                             }
                                             else
                                             {
@@ -681,8 +669,7 @@ namespace SolvoRio.SyriTia.Inquiry
 
                                             if (drReportMon.Length > 0)
                                             {
-                                                DataRow dr88 = drReportMon[0];
-                                                dr88["LoadDiscSize40"] = dr8["sumTonnage"];
+                                                drReportMon[0]["LoadDiscSize40"] = dr8["sumTonnage"];
                                             }
                                             else
                                             {
@@ -717,8 +704,7 @@ namespace SolvoRio.SyriTia.Inquiry
 
                                             if (drReportMon.Length > 0)
                                             {
-                                                DataRow dr99 = drReportMon[0];
-                                                dr99["LoadDiscSize45"] = dr9["sumTonnage"];
+                                                drReportMon[0]["LoadDiscSize45"] = dr9["sumTonnage"];
                                             }
                                             else
                                             {
@@ -755,8 +741,7 @@ namespace SolvoRio.SyriTia.Inquiry
 
                                             if (drReportMon.Length > 0)
                                             {
-                                                DataRow dr1010 = drReportMon[0];
-                                                dr1010["LoadDiscSize20"] = dr10["sumTonnage"];
+                                                drReportMon[0]["LoadDiscSize20"] = dr10["sumTonnage"];
                                             }
                                             else
                                             {
@@ -790,8 +775,7 @@ namespace SolvoRio.SyriTia.Inquiry
 
                                             if (drReportMon.Length > 0)
                                             {
-                                                DataRow dr1111 = drReportMon[0];
-                                                dr1111["LoadDiscSize40"] = dr11["sumTonnage"];
+                                                drReportMon[0]["LoadDiscSize40"] = dr11["sumTonnage"];
                                             }
                                             else
                                             {
@@ -825,8 +809,7 @@ namespace SolvoRio.SyriTia.Inquiry
 
                                             if (drReportMon.Length > 0)
                                             {
-                                                DataRow dr1212 = drReportMon[0];
-                                                dr1212["LoadDiscSize45"] = dr12["sumTonnage"];
+                                                drReportMon[0]["LoadDiscSize45"] = dr12["sumTonnage"];
                                             }
                                             else
                                             {
@@ -862,8 +845,7 @@ namespace SolvoRio.SyriTia.Inquiry
 
                                             if (drReportMon.Length > 0)
                                             {
-                                                DataRow dr1313 = drReportMon[0];
-                                                dr1313["StuffUnstuffSize20"] = dr13["sumTonnage"];
+                                                drReportMon[0]["StuffUnstuffSize20"] = dr13["sumTonnage"];
                                             }
                                             else
                                             {
@@ -897,8 +879,7 @@ namespace SolvoRio.SyriTia.Inquiry
 
                                             if (drReportMon.Length > 0)
                                             {
-                                                DataRow dr1414 = drReportMon[0];
-                                                dr1414["StuffUnstuffSize40"] = dr14["sumTonnage"];
+                                                drReportMon[0]["StuffUnstuffSize40"] = dr14["sumTonnage"];
                                             }
                                             else
                                             {
@@ -932,8 +913,7 @@ namespace SolvoRio.SyriTia.Inquiry
 
                                             if (drReportMon.Length > 0)
                                             {
-                                                DataRow dr1515 = drReportMon[0];
-                                                dr1515["StuffUnstuffSize45"] = dr15["sumTonnage"];
+                                                drReportMon[0]["StuffUnstuffSize45"] = dr15["sumTonnage"];
                                             }
                                             else
                                             {
@@ -969,8 +949,7 @@ namespace SolvoRio.SyriTia.Inquiry
 
                                             if (drReportMon.Length > 0)
                                             {
-                                                DataRow dr1616 = drReportMon[0];
-                                                dr1616["StuffUnstuffSize20"] = dr16["sumTonnage"];
+                                                drReportMon[0]["StuffUnstuffSize20"] = dr16["sumTonnage"];
                                             }
                                             else
                                             {
@@ -1004,8 +983,7 @@ namespace SolvoRio.SyriTia.Inquiry
 
                                             if (drReportMon.Length > 0)
                                             {
-                                                DataRow dr1717 = drReportMon[0];
-                                                dr1717["StuffUnstuffSize40"] = dr17["sumTonnage"];
+                                                drReportMon[0]["StuffUnstuffSize40"] = dr17["sumTonnage"];
                                             }
                                             else
                                             {
@@ -1039,8 +1017,7 @@ namespace SolvoRio.SyriTia.Inquiry
 
                                             if (drReportMon.Length > 0)
                                             {
-                                                DataRow dr1818 = drReportMon[0];
-                                                dr1818["StuffUnstuffSize45"] = dr18["sumTonnage"];
+                                                drReportMon[0]["StuffUnstuffSize45"] = dr18["sumTonnage"];
                                             }
                                             else
                                             {
