@@ -284,9 +284,7 @@ namespace SolvoRio.SyriTia.Inquiry
         #region SQL Filtering
         private void filtering(ref string sqlstr)
         {
-            string sr = "";
-
-            sr = " (MONTH(completedon) = '" + dDateFr.Value.ToString("MM") + "' AND YEAR(completedon) = '" + dDateFr.Value.ToString("yyyy") + "') AND ";
+            string sr = " (MONTH(completedon) = '" + dDateFr.Value.ToString("MM") + "' AND YEAR(completedon) = '" + dDateFr.Value.ToString("yyyy") + "') AND ";
 
             if (!sr.Equals(""))
             {
